@@ -1,0 +1,8 @@
+namespace Milenia
+{
+    public enum TweenType
+    {
+        scale,
+        position
+    }
+}
