@@ -1,4 +1,3 @@
-#!/usr/bin/env dotnet
 // Plays Unity's part: makes a StandardDialog, shows it, presses Cancel when the first argument is
 // "cancel", else Okay, and prints what the dialog does.
 #:include ../src/*.cs

@@ -21,10 +21,12 @@ namespace Milenia
 
         private Action<bool> callback;
         private bool result;
+        private int version;
 
         void Start() 
         {
-            this.gameObject.SetActive(false);
+            if(version == 0)
+                this.gameObject.SetActive(false);
         }
 
         virtual public void Show(Action<bool> callback)
@@ -33,6 +35,7 @@ namespace Milenia
             this.transform.SetAsLastSibling();
             this.gameObject.SetActive(true);
             this.callback = callback;
+            this.version++;
             // Go.defaultEaseType is static, so this ease stays in effect for later tweens that use
             // the default.
             Go.defaultEaseType = GoEaseType.BounceOut;
@@ -51,7 +54,7 @@ namespace Milenia
 
         IEnumerator Hide()
         {
-
+            int version = ++this.version;
             Go.defaultEaseType = GoEaseType.BackIn;
             if(tweenType == TweenType.scale)
             {
@@ -64,10 +67,13 @@ namespace Milenia
             // WaitForSeconds counts scaled time, so 0.35 × a time scale of 0.5 is 0.175 scaled
             // seconds, which is 0.35 real seconds.
             yield return new WaitForSeconds(hideDuration * Time.timeScale);
+            if(version != this.version)
+                yield break;
             if(callback != null)  
                 callback(result);
             // This comes after the callback because deactivating the object stops its coroutines.
-            this.gameObject.SetActive(false);
+            if(version == this.version)
+                this.gameObject.SetActive(false);
         }
 
         virtual public void Okay()

@@ -24,7 +24,6 @@ namespace UnityEngine
     {
         public Vector3 localScale = new(1, 1, 1);
         public Vector3 localPosition;
-        // Shared by the children of one parent; the last is drawn on top.
         public List<Transform> siblings = new();
 
         public void SetAsLastSibling()

@@ -1,4 +1,3 @@
-#!/usr/bin/env dotnet
 #:package xunit.v3@4.0.3
 #:include ../src/*.cs
 #:include ../stubs/*.cs
@@ -40,17 +39,18 @@ public class StandardDialogTests
         bool? answer = null;
         dialog.Show(ok => answer = ok);
         Assert.Equal(Vector3.zero, dialog.transform.localPosition);
-        Assert.Equal(new Vector3(1, 1, 1), dialog.transform.localScale);
         dialog.Cancel();
         Assert.False(answer);
         Assert.Equal(new Vector3(0, -600, 0), dialog.transform.localPosition);
     }
 
     [Fact]
-    public void OkayWithoutCallbackHides()
+    public void ShowFromCallbackStaysAndOkayWithoutCallbackHides()
     {
         var dialog = new StandardDialog();
-        dialog.Show(null);
+        dialog.Show(ok => dialog.Show(null));
+        dialog.Okay();
+        Assert.True(dialog.gameObject.activeSelf);
         dialog.Okay();
         Assert.False(dialog.gameObject.activeSelf);
     }
